@@ -1,3 +1,4 @@
+using Advertisements = UnityEngine.Advertisements;
 using UnityEngine;
 using System.Collections;
 

@@ -8,7 +8,8 @@ namespace Heyzap {
 		}
 	}
 
-	public static class HZVideoAd {
+	// A kind of ad, each with its own fetched ad.
+	public abstract class HZFetchedAd<T> {
 		static bool fetched;
 
 		public static void fetch() {
@@ -22,24 +23,13 @@ namespace Heyzap {
 
 		public static void show() {
 			fetched = false;
-			Console.WriteLine("[ads] Heyzap video");
+			Console.WriteLine("[ads] Heyzap " + typeof(T).Name);
 		}
 	}
 
-	public static class HZInterstitialAd {
-		static bool fetched;
+	public sealed class HZVideoAd : HZFetchedAd<HZVideoAd> {
+	}
 
-		public static void fetch() {
-			fetched = true;
-		}
-
-		public static bool isAvailable() {
-			return fetched;
-		}
-
-		public static void show() {
-			fetched = false;
-			Console.WriteLine("[ads] Heyzap interstitial");
-		}
+	public sealed class HZInterstitialAd : HZFetchedAd<HZInterstitialAd> {
 	}
 }

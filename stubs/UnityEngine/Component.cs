@@ -31,8 +31,9 @@ namespace UnityEngine {
 		// On this object or the first active one below it.
 		public T GetComponentInChildren<T>() where T : Component {
 			foreach (GameObject go in gameObject.Hierarchy()) {
-				if (go.activeInHierarchy && go.GetComponent<T>() != null) {
-					return go.GetComponent<T>();
+				T found = go.GetComponent<T>();
+				if (go.activeInHierarchy && found != null) {
+					return found;
 				}
 			}
 			return null;

@@ -48,13 +48,19 @@ public static class Commands {
 		}
 	}
 
-	// The scene, then each shown control in scene order: its name, whether it can't be clicked, and a
-	// label's text or a button's sprite.
+	// The scene, the player's view where the scene has it, then each shown control in scene order: its
+	// name, whether it can't be clicked, and a label's text, a button's sprite or a texture sprite's texture.
 	public static void Screen() {
 		Console.WriteLine("== scene " + Application.loadedLevel + " " + Application.loadedLevelName);
+		GameObject view = GameObject.Find("AS_ActionCamera");
+		Camera camera = view ? view.GetComponent<Camera>() : null;
+		if (camera) {
+			Console.WriteLine("view " + camera.fieldOfView.ToString(CultureInfo.InvariantCulture));
+		}
 		foreach (dfControl control in GameObject.FindObjectsOfType<dfControl>()) {
 			if (control.IsVisible) {
-				string text = (control as dfLabel)?.Text ?? (control as dfButton)?.BackgroundSprite;
+				Texture texture = (control as dfTextureSprite)?.Texture;
+				string text = (control as dfLabel)?.Text ?? (control as dfButton)?.BackgroundSprite ?? (texture ? texture.name : null);
 				Console.WriteLine(control.name + (control.IsEnabled ? "" : " disabled") + (text != null ? " " + text : ""));
 			}
 		}

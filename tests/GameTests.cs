@@ -110,12 +110,9 @@ public class GameTests : Play {
 
 	[Fact]
 	public void ZoomSwitchesBetweenTheNormalAndTheZoomedView() {
-		ToLevel("Pigeon", 1);
-		Camera view = GameObject.Find("AS_ActionCamera").GetComponent<Camera>();
-		Run("click Zoom");
-		Assert.Equal(30f, view.fieldOfView);
-		Run("click Zoom");
-		Assert.Equal(60f, view.fieldOfView);
+		Assert.Contains("view 60", Screen(ToLevel("Pigeon", 1)));
+		Assert.Contains("view 30", Screen(Run("click Zoom")));
+		Assert.Contains("view 60", Screen(Run("click Zoom")));
 	}
 
 	[Fact]

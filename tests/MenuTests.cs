@@ -38,17 +38,13 @@ public class MenuTests : Play {
 
 	[Fact]
 	public void SlideshowAlternatesRandomTexturesAndTweensOnTheTwoSprites() {
-		Run("wait 7");
-		RandomTextureChange slideshow = GameObject.FindObjectsOfType<RandomTextureChange>()[0];
-		dfTextureSprite[] slides = slideshow.sprite;
+		Assert.Matches("Slide1 Picture[1-7]\nSlide2\n", Run("wait 7"));
+		dfTextureSprite[] slides = GameObject.FindObjectsOfType<RandomTextureChange>()[0].sprite;
 		Func<int, int, bool> playing = (slide, tween) => slides[slide].GetComponent<dfTweenGroup>().Tweens[tween].IsPlaying;
-		Assert.Contains(slides[0].Texture, slideshow.textures);
-		Assert.Null(slides[1].Texture);
 		Run("wait 1.5");
 		Assert.True(playing(0, 0) && playing(1, 1));
 		Assert.False(playing(1, 0) || playing(0, 1));
-		Run("wait 5");
-		Assert.Contains(slides[1].Texture, slideshow.textures);
+		Assert.Matches("Slide2 Picture[1-7]\n", Run("wait 5"));
 		Assert.False(playing(1, 0));
 		Run("wait 1");
 		Assert.True(playing(1, 0) && playing(0, 1));

@@ -53,6 +53,8 @@ public class GameTests : Play {
 		ToLevel("Pigeon", 1);
 		GameObject target = GameObject.FindGameObjectWithTag("Flying");
 		Assert.Contains("TargetsLabel Target 1/2", Screen(Run("aim Flying", "click Shoot")));
+		// Shot again as it falls, it doesn't count again.
+		Assert.Contains("TargetsLabel Target 1/2", Screen(Run("click Shoot")));
 		Animation animation = target.GetComponent<Animation>();
 		Assert.True(animation.isPlaying);
 		Assert.Equal("Fall", animation.clip.name);

@@ -76,7 +76,7 @@ private	bool OnlyOnce=true;
 		
 		
 		}
-		else if(!(hit.transform.gameObject.tag=="Plane"))
+		else if(!(hit.transform.gameObject.tag=="Plane") && OnlyOnce)
 		{
 			
 		CheckLevelAndInformation();
@@ -114,6 +114,8 @@ private	bool OnlyOnce=true;
 	void CheckLevelAndInformation()
 	{
 		
+		// A bird counts once, however often it is hit before it goes.
+		OnlyOnce=false;
 		MainScript.deathCount++;
 		
 	

@@ -3,7 +3,7 @@ using UnityEngine;
 public class BackgroundSound : MonoBehaviour {
 
 
-	public static int i = 0;
+	public static int muted = 0;
 	void Awake () { 
 
 		DontDestroyOnLoad (gameObject);

@@ -14,17 +14,17 @@ public class UI : MonoBehaviour {
 		}
 		if(control.name=="Sound"){
 
-			if(BackgroundSound.i == 0){
+			if(BackgroundSound.muted == 0){
 				GetComponent<dfButton>().BackgroundSprite = "MUSIC off";
 				GameObject.Find("BackgroundSound").GetComponent<AudioSource>().mute = true;
 				GameObject.Find("BackgroundMusic").GetComponent<AudioSource>().mute = true;
-				BackgroundSound.i = 1;
+				BackgroundSound.muted = 1;
 			}
-			else if(BackgroundSound.i == 1){
+			else if(BackgroundSound.muted == 1){
 				GetComponent<dfButton>().BackgroundSprite = "MUSIC";
 				GameObject.Find("BackgroundSound").GetComponent<AudioSource>().mute = false;
 				GameObject.Find("BackgroundMusic").GetComponent<AudioSource>().mute = false;
-				BackgroundSound.i = 0;
+				BackgroundSound.muted = 0;
 			}
 		}
 	

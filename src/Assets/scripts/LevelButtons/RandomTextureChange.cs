@@ -19,8 +19,7 @@ public dfTextureSprite[] sprite;
 
 	IEnumerator changeTexture(){
 
-		int i =1;
-		while(i>0){
+		while(true){
 			selectTexture(0);
 			yield return new WaitForSeconds(1f);
 			sprite[0].GetComponent<dfTweenGroup>().Tweens[0].Play();
